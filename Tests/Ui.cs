@@ -13,6 +13,7 @@ using System.Windows.Forms;
 static class Ui
 {
   static readonly BlockingCollection<Action> _work = new BlockingCollection<Action>();
+  static Exception _actError;
 
   /// <summary>
   /// One STA thread runs every body, as the program has one UI thread: Mono's WinForms keeps
@@ -38,10 +39,12 @@ static class Ui
     var finished = new ManualResetEventSlim();
     _work.Add(() =>
     {
+      _actError = null;
       try { body(); }
       catch(Exception ex) { error = ex; }
       finally
       {
+        error = _actError ?? error;
         foreach(Form form in Application.OpenForms.Cast<Form>().ToList())
           form.Dispose();
         finished.Set();
@@ -66,6 +69,13 @@ static class Ui
     }
   }
 
+  /// <summary>Handles messages for a while.</summary>
+  public static void Pump(int milliseconds)
+  {
+    var watch = Stopwatch.StartNew();
+    PumpUntil(() => watch.ElapsedMilliseconds >= milliseconds, milliseconds + 1000);
+  }
+
   /// <summary>Acts once on the first shown form that matches, from inside whatever loop shows it (a modal dialog's too).</summary>
   public static void WhenShown(Func<Form, bool> match, Action<Form> act)
   {
@@ -76,7 +86,13 @@ static class Ui
       if(form == null)
         return;
       timer.Dispose();
-      act(form);
+      try { act(form); }
+      catch(Exception ex)
+      {
+        // Thrown in the dialog's own loop; Run reports it once the body is done.
+        _actError = _actError ?? ex;
+        form.Close();
+      }
     };
     timer.Start();
   }
@@ -93,6 +109,18 @@ static class Ui
       box.Close();
     });
     return () => text;
+  }
+
+  /// <summary>Chooses the file in the next open or save dialog, typed into its file name box.</summary>
+  public static void ChooseFile(string path)
+  {
+    WhenShown(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm", dialog =>
+    {
+      Label label = dialog.Controls.OfType<Label>().First(l => l.Text == "File name:");
+      dialog.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox))
+        .OrderBy(c => Math.Abs(c.Top - label.Top)).First().Text = path;
+      dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+    });
   }
 
   /// <summary>Reads a private field, such as a designer's control.</summary>

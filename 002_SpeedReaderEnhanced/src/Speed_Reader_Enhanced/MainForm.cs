@@ -16,7 +16,7 @@ using QUASALOR_Utilities;
 using System.Diagnostics;
 using iTextSharp.text.pdf;
 using Speed_Reader_Enhanced.Properties;
-using QUASALOR_Code_Library.Helpers;
+using AboPersistance.Updating;
 
 
 namespace Speed_Reader_Enhanced

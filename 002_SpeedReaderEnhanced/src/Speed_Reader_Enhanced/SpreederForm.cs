@@ -11,6 +11,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Text;
+using SpeedReaderEnhanced;
 
 namespace Speed_Reader_Enhanced
 {
@@ -463,7 +464,10 @@ namespace Speed_Reader_Enhanced
             get
             {
                 // Any maximized window counts as full screen, including one maximized by the user.
-                return WindowState == FormWindowState.Maximized;
+                // Mono reports a borderless window as Normal even when maximized, so the borderless
+                // style that the setter gives full screen counts too.
+                return WindowState == FormWindowState.Maximized
+                    || FormBorderStyle == FormBorderStyle.None;
             }
             set
             {

@@ -31,10 +31,11 @@ namespace Speed_Reader_Enhanced
             // Replaces each '_' and line feed with ' '
             text = Regex.Replace(text, @"_|\n", " ");
 
-            // Removes space after all ordered lists and bullets
+            // Removes space after all ordered lists and bullets, last match first, so that each
+            // removal leaves the positions of the matches before it in place
             MatchCollection matches = Regex.Matches(text, @"(•|\d+\.)(?<Space>\s+)[\w\d]+?", RegexOptions.IgnoreCase);
             StringBuilder sb = new StringBuilder(text);
-            for (int i = 0; i < matches.Count; i++)
+            for (int i = matches.Count - 1; i >= 0; i--)
                 sb = sb.Remove(matches[i].Groups["Space"].Index, matches[i].Groups["Space"].Length);
 
             // Removes tabs by replacing with ' '
