@@ -8,9 +8,7 @@ using System.Collections.Generic;
 using System.Drawing.Printing;
 using System.IO;
 using System.Xml.Serialization;
-using SpeedReaderEnhanced.Regrouping;
 using System;
-using AboUtils;
 
 namespace SpeedReaderEnhanced
 {

@@ -1,8 +1,11 @@
 /*
  * Cleans raw text, then splits it into display groups. ProcessString runs a fixed series of regex
- * and StringBuilder passes and finishes with RemoveSymbols and RemoveRepeatedCharacters.
- * ToWordList splits the cleaned result on whitespace into groups to flash. RemovePunctuation
- * strips sentence punctuation from any string. All methods are static and share no state.
+ * and StringBuilder passes and finishes with RemoveSymbols and RemoveRepeatedCharacters; its page
+ * numbering, bulleting and repeated character steps are public on their own, as are the other
+ * repairs (CleanSpacing, RemoveWikiAnnotations, FixChapterWord). ToWordList splits the cleaned
+ * result on whitespace into groups to flash, and ToWordArray does the same for the other version's
+ * reader. RemovePunctuation strips sentence punctuation from any string. All methods are static
+ * and share no state.
  */
 using System;
 using System.Collections.Generic;
@@ -15,15 +18,7 @@ namespace Speed_Reader_Enhanced
     {
         public static string ProcessString(string text)
         {
-            // Drops lines that hold only a page marker, in any letter case: "Page 12", "chapter
-            // 3", "12" or "3/40" on its own line all vanish. Multiline makes ^ and $ match at each
-            // line.
-            text = Regex.Replace(text,
-                @"^\s*(((chapter|page)\s+\d+)|\d+|\d+/\d+)\s*$",
-                string.Empty,
-                RegexOptions.Multiline
-                | RegexOptions.IgnoreCase
-                | RegexOptions.ExplicitCapture);
+            text = RemovePageNumbering(text);
 
             // Removes carriage return characters
             text = Regex.Replace(text, @"\r|", string.Empty);
@@ -31,28 +26,76 @@ namespace Speed_Reader_Enhanced
             // Replaces each '_' and line feed with ' '
             text = Regex.Replace(text, @"_|\n", " ");
 
-            // Removes space after all ordered lists and bullets, last match first, so that each
-            // removal leaves the positions of the matches before it in place
-            MatchCollection matches = Regex.Matches(text, @"(•|\d+\.)(?<Space>\s+)[\w\d]+?", RegexOptions.IgnoreCase);
-            StringBuilder sb = new StringBuilder(text);
-            for (int i = matches.Count - 1; i >= 0; i--)
-                sb = sb.Remove(matches[i].Groups["Space"].Index, matches[i].Groups["Space"].Length);
+            StringBuilder sb = new StringBuilder(FixBulleting(text));
 
             // Removes tabs by replacing with ' '
             sb = sb.Replace('\t', ' ');
             // Removes symbols
             RemoveSymbols(sb);
             // Removes repeated punctuation and other characters
-            return RemoveRepeatedCharacters(sb).Trim();
+            return RemoveRepeatedCharacters(sb.ToString()).Trim();
+        }
+
+        /// <summary>
+        /// Drops lines that hold only a page marker, in any letter case: "Page 12", "chapter 3",
+        /// "12" or "3/40" on its own line all vanish. Multiline makes ^ and $ match at each line.
+        /// </summary>
+        public static string RemovePageNumbering(string text)
+        {
+            return Regex.Replace(text,
+                @"^\s*(((chapter|page)\s+\d+)|\d+|\d+/\d+)\s*$",
+                string.Empty,
+                RegexOptions.Multiline
+                | RegexOptions.IgnoreCase
+                | RegexOptions.ExplicitCapture);
+        }
+
+        /// <summary>
+        /// Removes space after all ordered lists and bullets, last match first, so that each
+        /// removal leaves the positions of the matches before it in place: "• one 2. two" becomes
+        /// "•one 2.two".
+        /// </summary>
+        public static string FixBulleting(string text)
+        {
+            MatchCollection matches = Regex.Matches(text, @"(•|\d+\.)(?<Space>\s+)[\w\d]+?", RegexOptions.IgnoreCase);
+            StringBuilder sb = new StringBuilder(text);
+            for (int i = matches.Count - 1; i >= 0; i--)
+                sb = sb.Remove(matches[i].Groups["Space"].Index, matches[i].Groups["Space"].Length);
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Collapses every run of whitespace to one space and trims the ends, so that a text keeps
+        /// its bookmark key whatever its spacing.
+        /// </summary>
+        public static string CleanSpacing(string text)
+        {
+            return Regex.Replace(text, @"\s+", " ").Trim();
+        }
+
+        /// <summary>
+        /// Removes the edit and numeric note marks of wiki pages: "[edit]" and "[12]".
+        /// </summary>
+        public static string RemoveWikiAnnotations(string text)
+        {
+            return Regex.Replace(text, @"\[(edit|\d+)\]", string.Empty, RegexOptions.IgnoreCase);
+        }
+
+        /// <summary>
+        /// Mends "chaPter", a common fault of text taken from PDF files, to "Chapter".
+        /// </summary>
+        public static string FixChapterWord(string text)
+        {
+            return text.Replace("chaPter", "Chapter");
         }
         
         /// <summary>
         /// Collapses runs of characters: "!!!" becomes "!", ". . . " becomes "..." and several
         /// spaces become one. The ". " rule runs before spaces are collapsed.
         /// </summary>
-        static string RemoveRepeatedCharacters(StringBuilder SB)
+        public static string RemoveRepeatedCharacters(string text)
         {
-            string temp = Regex.Replace(SB.ToString(), @"!!+", "!");
+            string temp = Regex.Replace(text, @"!!+", "!");
             temp = Regex.Replace(temp, @"\?\?+", "?");
             temp = Regex.Replace(temp, @"__+", "_");
             temp = Regex.Replace(temp, "--+", "-");
@@ -81,6 +124,21 @@ namespace Speed_Reader_Enhanced
         /// </summary>
         public static string[] ToWordList(string body)
         {
+            return ToWordList(body, Properties.Settings.Default.CombiningWords,
+                Properties.Settings.Default.MinimumCharsToCombine);
+        }
+
+        /// <summary>
+        /// The groups of the other version's reader: it always combines, up to the threshold that
+        /// its Preferences store.
+        /// </summary>
+        public static string[] ToWordArray(string body)
+        {
+            return ToWordList(body, true, SpeedReaderEnhanced.Properties.Settings.Default.MinimumCharsToCombine);
+        }
+
+        static string[] ToWordList(string body, bool combiningWords, int minimumCharsToCombine)
+        {
             StringSplitOptions options = StringSplitOptions.RemoveEmptyEntries;
             string[] split = body.Split(new char[] { ' ', '\r', '\n', '\t' }, options);
             List<string> ret = new List<string>();
@@ -93,9 +151,9 @@ namespace Speed_Reader_Enhanced
                     sb.Append(split[i++] + " ");
 		                if (!split[i-1].Contains(".") 
                         && !split[i-1].Contains(",") 
-                        && Properties.Settings.Default.CombiningWords)
+                        && combiningWords)
                     {
-                        for (; i < split.Length && sb.Length < Properties.Settings.Default.MinimumCharsToCombine - 2; i++)
+                        for (; i < split.Length && sb.Length < minimumCharsToCombine - 2; i++)
                         {
                             sb.Append(split[i] + " ");
                             if (split[i].Contains(",") 

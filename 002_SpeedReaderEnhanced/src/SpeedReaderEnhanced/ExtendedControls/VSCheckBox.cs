@@ -137,9 +137,16 @@ namespace SpeedReaderEnhanced.ExtendedControls
             get { return _checkOnClick; }
             set { _checkOnClick = value; }
         }
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            UpdateGraphicsBuffer();
+        }
         private void UpdateGraphicsBuffer()
         {
-            if (Width > 0 && Height > 0)
+            // Waits for the handle: CreateGraphics would otherwise create it before the parent's,
+            // and Mono then leaves the box's window outside its parent's, never shown.
+            if (Width > 0 && Height > 0 && IsHandleCreated)
             {
                 // Maximum graphics buffer size is width+1 x height+1
                 _bufContext.MaximumBuffer = new Size(Width + 1, Height + 1);

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Speed_Reader_Enhanced;
 
 namespace SpeedReaderEnhanced.Forms {
     public partial class PreferencesForm : StyledForm {
@@ -36,9 +37,7 @@ namespace SpeedReaderEnhanced.Forms {
             Properties.Settings.Default.MinimumCharsToCombine = (int) nudCombineThreshold.Value;
             Properties.Settings.Default.TopMost = chkTopMost.Checked;
             Properties.Settings.Default.FullScreen = chkFullScreen.Checked;
-            // The ordinary weight is truncated to a whole number here, so a value such as 5.5 is
-            // saved as 5.
-            Properties.Settings.Default.OrdinaryWeight = (int) nudOrdinWeight.Value;
+            Properties.Settings.Default.OrdinaryWeight = nudOrdinWeight.Value;
             Properties.Settings.Default.LongPuncWeight = nudLongPunc.Value;
             Properties.Settings.Default.ShortPuncWeight = nudShortPunc.Value;
             Properties.Settings.Default.BaseWpm = (int) nudBaseWpm.Value;
@@ -48,9 +47,8 @@ namespace SpeedReaderEnhanced.Forms {
             chkUpdateCheck.Checked = Properties.Settings.Default.CheckForUpdates;
             nudBackTrackAmount.Value = Properties.Settings.Default.BackTrackAmount;
             nudCombineThreshold.Value = Properties.Settings.Default.MinimumCharsToCombine;
-            // Unlike UpdateWpm, this assigns without clamping, so a stored speed outside 50 to
-            // 5000 throws here.
-            nudBaseWpm.Value = Properties.Settings.Default.BaseWpm;
+            // Clamped, as a speed lowered in the reader can fall below the box's 50.
+            UpdateWpm();
             chkFullScreen.Checked = Properties.Settings.Default.FullScreen;
             chkTopMost.Checked = Properties.Settings.Default.TopMost;
             nudOrdinWeight.Value = Properties.Settings.Default.OrdinaryWeight;

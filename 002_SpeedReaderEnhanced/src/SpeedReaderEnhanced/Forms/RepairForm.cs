@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Speed_Reader_Enhanced;
 
 namespace SpeedReaderEnhanced.Forms
 {

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Speed_Reader_Enhanced;
 using SpeedReaderEnhanced.ExtendedControls;
 using SpeedReaderEnhanced.Properties;
 
@@ -414,9 +415,11 @@ namespace SpeedReaderEnhanced.Forms
         {
             get
             {
-                // Full screen is identified by the maximised state alone, so a window maximised by
-                // other means also counts.
-                return WindowState == FormWindowState.Maximized;
+                // Full screen is identified by the maximised state, so a window maximised by other
+                // means also counts. Mono reports a borderless window as Normal even when
+                // maximised, so the borderless style that the setter gives full screen counts too.
+                return WindowState == FormWindowState.Maximized
+                    || FormBorderStyle == FormBorderStyle.None;
             }
             set
             {

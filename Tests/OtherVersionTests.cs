@@ -1,0 +1,279 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SpeedReaderEnhanced;
+using SpeedReaderEnhanced.ExtendedControls;
+using SpeedReaderEnhanced.Forms;
+using Speed_Reader_Enhanced;
+using Xunit;
+using OtherSettings = SpeedReaderEnhanced.Properties.Settings;
+using Reader = SpeedReaderEnhanced.Forms.SpreederForm;
+
+/// <summary>The other version's screens as they work when opened, and the rules they rest on.</summary>
+public class OtherVersionTests
+{
+  static readonly string Words = string.Join(" ", Enumerable.Range(1, 40).Select(n => "w" + n));
+
+  public OtherVersionTests()
+  {
+    MainFormTests.FreshStart();
+    OtherSettings.Default.Reset();
+    // Threshold 1: no word is combined with the next.
+    OtherSettings.Default.MinimumCharsToCombine = 1;
+    Speed_Reader_Enhanced.Program.BookManager.Clear();
+  }
+
+  static Reader OpenReader(string text)
+  {
+    var reader = new Reader(text);
+    reader.Show();
+    return reader;
+  }
+
+  static string Shown(Form reader) => Ui.Get<Control>(reader, "lblWordDisplay").Text.Trim();
+
+  static string Tick(Form reader)
+  {
+    Ui.Call(reader, "tmrBlinker_Tick", null, EventArgs.Empty);
+    return Shown(reader);
+  }
+
+  static void Key(Form form, Keys keys)
+  {
+    if(keys == Keys.Space || keys == Keys.Left || keys == Keys.Right)
+      Ui.Call(form, "ProcessDialogKey", keys);
+    else
+      Ui.Call(form, "OnKeyDown", new KeyEventArgs(keys));
+  }
+
+  [Fact]
+  public void ReaderShowsEachWordForItsWeightedTimeAndItsKeysAndSliderMoveThroughTheText()
+  {
+    Ui.Run(() =>
+    {
+      Reader reader = OpenReader(Words + " end.");
+      var timer = Ui.Get<Timer>(reader, "tmrBlinker");
+      // 200 ms (300 wpm) times 1 + 2 characters of 5 %.
+      Assert.Equal(("w1", 220), (Tick(reader), timer.Interval));
+      Assert.Equal(("w2", 220), (Tick(reader), timer.Interval));
+
+      Key(reader, Keys.Space);
+      Assert.True(timer.Enabled);
+      Key(reader, Keys.Space);
+      Assert.False(timer.Enabled);
+
+      var slider = Ui.Get<SimpleSlider>(reader, "slider");
+      // 41 words: key 5 goes to word 21 (from 0) and moves the slider to its share.
+      Key(reader, Keys.D5);
+      Assert.Equal(21f / 41, slider.Value, 3);
+      Assert.Equal("w22", Tick(reader));
+      Key(reader, Keys.Back);
+      Assert.Equal("w8", Tick(reader));
+      slider.Value = 0.25f;
+      Assert.Equal("w11", Shown(reader));
+      Key(reader, Keys.D9);
+      Assert.Equal(new[] { "w38", "w39", "w40" }, new[] { Tick(reader), Tick(reader), Tick(reader) });
+      // "end." weighs 1 + 4 x 5 % - 5 % + 30 %.
+      Assert.Equal(("end.", 290), (Tick(reader), timer.Interval));
+
+      Key(reader, Keys.F);
+      Assert.Equal(FormBorderStyle.None, reader.FormBorderStyle);
+      Key(reader, Keys.Escape);
+      Assert.Equal(FormBorderStyle.SizableToolWindow, reader.FormBorderStyle);
+      Assert.True(reader.Visible);
+      slider.Value = 0.25f;
+      Key(reader, Keys.Escape);
+      Assert.False(reader.Visible);
+
+      // The place is kept by the text's opening, in any letter case.
+      Assert.Equal("W11", Tick(OpenReader(Words.ToUpper() + " END.")));
+      Assert.Equal("Another", Tick(OpenReader("Another text")));
+    });
+  }
+
+  [Fact]
+  public void PreferencesShowTheStoredValuesStoreThemOnDoneRestoreAndClearBookmarks()
+  {
+    // The reader's Right key can take BaseWpm under the box's 50.
+    OtherSettings.Default.BaseWpm = 4;
+    OtherSettings.Default.OrdinaryWeight = 7.5M;
+    Speed_Reader_Enhanced.Program.BookManager.SubmitBookmark("Some book", 3);
+    Ui.Run(() =>
+    {
+      var preferences = new PreferencesForm();
+      preferences.Show();
+      Assert.Equal("Preferences", Ui.Get<Control>(preferences, "_captionStrip").Text);
+      Assert.Equal(50, Ui.Get<NumericUpDown>(preferences, "nudBaseWpm").Value);
+      Assert.Equal(7.5M, Ui.Get<NumericUpDown>(preferences, "nudOrdinWeight").Value);
+      Assert.Equal("Approx. WPM: 36\nBase Interval (MS): 1200\nApprox. Interval (MS) 1677", Ui.Get<Label>(preferences, "lblApproxWPM").Text);
+
+      Ui.Get<NumericUpDown>(preferences, "nudOrdinWeight").Value = 5.5M;
+      Ui.Get<NumericUpDown>(preferences, "nudBackTrackAmount").Value = 20;
+      Ui.Get<VSCheckBox>(preferences, "chkFullScreen").Checked = true;
+      Ui.Get<Button>(preferences, "btnDone").PerformClick();
+      Assert.Equal((5.5M, 20, true, 50), (OtherSettings.Default.OrdinaryWeight, OtherSettings.Default.BackTrackAmount, OtherSettings.Default.FullScreen, OtherSettings.Default.BaseWpm));
+
+      preferences = new PreferencesForm();
+      preferences.Show();
+      Func<string> restored = Ui.CatchMessageBox();
+      Ui.Get<Button>(preferences, "btnRestore").PerformClick();
+      Assert.Contains("restored", restored());
+      Assert.Equal((300, 5M, 15, false), (OtherSettings.Default.BaseWpm, OtherSettings.Default.OrdinaryWeight, OtherSettings.Default.BackTrackAmount, OtherSettings.Default.FullScreen));
+      Assert.Equal(300, Ui.Get<NumericUpDown>(preferences, "nudBaseWpm").Value);
+
+      Func<string> cleared = Ui.CatchMessageBox();
+      Ui.Get<Button>(preferences, "btnClearBookmarks").PerformClick();
+      Assert.Contains("cleared", cleared());
+      Assert.False(Speed_Reader_Enhanced.Program.BookManager.HasBooks);
+    });
+  }
+
+  [Fact]
+  public void PreferencesMoveAnOpenReaderOnTopAtOnceAndFollowItsSpeedKeys()
+  {
+    Ui.Run(() =>
+    {
+      Reader reader = OpenReader(Words);
+      var preferences = new PreferencesForm();
+      preferences.Show();
+      Ui.Get<VSCheckBox>(preferences, "chkTopMost").Checked = true;
+      Assert.True(reader.TopMost);
+      Assert.False(OtherSettings.Default.TopMost);
+
+      Key(reader, Keys.Left);
+      Assert.Equal(302, Ui.Get<NumericUpDown>(preferences, "nudBaseWpm").Value);
+      Key(reader, Keys.Right);
+      Key(reader, Keys.Right);
+      Assert.Equal(298, Ui.Get<NumericUpDown>(preferences, "nudBaseWpm").Value);
+    });
+  }
+
+  [Fact]
+  public void RepairPreviewFollowsEachBoxAndAcceptReturnsIt()
+  {
+    const string text = "Page 3\nThe chaPter[edit] begins!!! here[12].\n• one\n2. two\nEnd.";
+    Ui.Run(() =>
+    {
+      using(var repair = new RepairForm(text))
+      {
+        Ui.WhenShown(f => f == repair, f =>
+        {
+          var preview = Ui.Get<RichTextBox>(repair, "txtPreview");
+          Assert.Equal(text, preview.Text);
+          Ui.Get<VSCheckBox>(repair, "chkRemWikiAnotes").Checked = true;
+          Assert.DoesNotContain("[edit]", preview.Text);
+          Assert.DoesNotContain("[12]", preview.Text);
+          Ui.Get<VSCheckBox>(repair, "chkFixChapterWord").Checked = true;
+          Assert.Contains("The Chapter begins!!!", preview.Text);
+          Ui.Get<VSCheckBox>(repair, "chkRemPageNum").Checked = true;
+          Assert.DoesNotContain("Page 3", preview.Text);
+          Ui.Get<VSCheckBox>(repair, "chkRemRedun").Checked = true;
+          Assert.Contains("begins! here", preview.Text);
+          Ui.Get<VSCheckBox>(repair, "chkFixBulleting").Checked = true;
+          Assert.Contains("•one\n2.two", preview.Text);
+          Ui.Get<VSCheckBox>(repair, "chkRemWikiAnotes").Checked = false;
+          Assert.Contains("[edit]", preview.Text);
+          Ui.Get<Button>(repair, "btnAccept").PerformClick();
+        });
+        Assert.Equal(DialogResult.OK, repair.ShowDialog());
+        Assert.Equal("\nThe Chapter[edit] begins! here[12].\n•one\n2.two\nEnd.", repair.Result);
+      }
+    });
+  }
+
+  [Fact]
+  public void BookmarksSavedWhenTheProgramEndsAreThereAtTheNextStart()
+  {
+    Ui.Run(() =>
+    {
+      Ui.WhenShown(f => f is MainForm, main =>
+      {
+        Speed_Reader_Enhanced.Program.BookManager.SubmitBookmark("A book read until word twelve", 12);
+        main.Controls.OfType<ExitButton>().Single().PerformClick();
+      });
+      typeof(MainForm).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+    });
+    Assert.Equal(12, new BookManager("Bookmarks.xml").GetBookmark("A BOOK READ UNTIL WORD TWELVE"));
+  }
+
+  [Fact]
+  public void BookManagerSavesLoadsMatchesWithoutCaseAndClearingDeletesItsFile()
+  {
+    string path = Path.GetFullPath("books.xml");
+    var books = new BookManager(path);
+    books.SubmitBookmark("The opening words of a long book, and more", 7);
+    books.SubmitBookmark("THE OPENING WORDS OF A LONG BOOK, and other words", 9);
+    books.SubmitBookmark("Short", 2);
+    books.Save();
+
+    var loaded = new BookManager(path);
+    Assert.Equal(9, loaded.GetBookmark("the opening words of a long book"));
+    Assert.Equal(2, loaded.GetBookmark("short"));
+    Assert.Equal(0, loaded.GetBookmark("Another book"));
+
+    loaded.Clear();
+    loaded.Save();
+    Assert.False(File.Exists(path));
+  }
+
+  [Theory]
+  [InlineData("end.", 2.3)]
+  [InlineData("well,", 1.9)]
+  [InlineData("wait?!,", 2.6)]
+  [InlineData("a b", 1.2)]
+  public void WordWeightAddsOrdinaryCharactersAndSwapsOneForTheStrongestPunctuation(string word, double weight)
+  {
+    OtherSettings.Default.OrdinaryWeight = 10;
+    OtherSettings.Default.LongPuncWeight = 100;
+    OtherSettings.Default.ShortPuncWeight = 50;
+    MethodInfo getWordWeight = typeof(Reader).GetMethod("GetWordWeight", BindingFlags.NonPublic | BindingFlags.Static);
+    Assert.Equal((decimal)weight, (decimal)getWordWeight.Invoke(null, new object[] { word }));
+  }
+
+  [Fact]
+  public void WordTimingRoundsSixtyThousandDividedByTheValueHalfUp()
+  {
+    Assert.Equal(200, WordTiming.WpmToInterval(300));
+    Assert.Equal(171, WordTiming.WpmToInterval(350));
+    Assert.Equal(36, WordTiming.IntervalToWpm(1677));
+    OtherSettings.Default.BaseWpm = 400;
+    Assert.Equal(150, WordTiming.BaseInterval);
+  }
+
+  [Theory]
+  [InlineData("CleanSpacing", " The  quick\r\n\tfox ", "The quick fox")]
+  [InlineData("RemoveWikiAnnotations", "Rome[edit] fell[12] in[a] 476.", "Rome fell in[a] 476.")]
+  [InlineData("FixChapterWord", "chaPter 2 and chapter 3", "Chapter 2 and chapter 3")]
+  [InlineData("RemovePageNumbering", "Text\nPage 4\n12\nmore 12", "Text\n\n\nmore 12")]
+  [InlineData("RemoveRepeatedCharacters", "No!!! Why?? . . . so--so", "No! Why? ...so-so")]
+  [InlineData("FixBulleting", "• one\n2. two", "•one\n2.two")]
+  public void EachRepairStepDoesItsOwnPart(string step, string text, string repaired)
+  {
+    Assert.Equal(repaired, typeof(StringProcessing).GetMethod(step).Invoke(null, new object[] { text }));
+  }
+
+  [Fact]
+  public void ToWordArrayCombinesByTheOtherVersionsThreshold()
+  {
+    OtherSettings.Default.MinimumCharsToCombine = 10;
+    Assert.Equal(new[] { "the cat ", "sat. " }, StringProcessing.ToWordArray("the cat sat."));
+  }
+
+  [Theory]
+  [InlineData(0.26f, "w11")]
+  [InlineData(1f, "w40")]
+  [InlineData(1.5f, "w40")]
+  public void SliderValueMapsToAWordAndStaysWithinTheText(float value, string word)
+  {
+    Ui.Run(() =>
+    {
+      Reader reader = OpenReader(Words);
+      var slider = Ui.Get<SimpleSlider>(reader, "slider");
+      slider.Value = value;
+      Assert.InRange(slider.Value, 0f, 1f);
+      Assert.Equal(word, Shown(reader));
+    });
+  }
+}
