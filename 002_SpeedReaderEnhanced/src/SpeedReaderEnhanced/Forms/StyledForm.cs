@@ -30,6 +30,7 @@ namespace SpeedReaderEnhanced.Forms
                 BackColor = Color.FromArgb(187, 216, 129),
                 ForeColor = Color.Black,
                 Font = new Font("Tahoma", 12F),
+                Padding = new Padding(4, 0, 0, 0),
                 TextAlign = ContentAlignment.MiddleLeft
             };
             _captionStrip.MouseDown += CaptionStrip_MouseDown;
