@@ -30,8 +30,8 @@ namespace SpeedReaderEnhanced.ExtendedControls
             // ResizeRedraw repaints the whole control after a resize so the buffer never shows a
             // stale size.
             SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
-            // Allocates nothing while Width or Height is zero, so OnPaint needs a later size
-            // change before it has a buffer to draw into.
+            // Allocates nothing while Width or Height is zero or the handle is not yet created, so
+            // OnPaint needs a later size change or the handle before it has a buffer to draw into.
             UpdateGraphicsBuffer();
         }
         [DefaultValue(null), Category("Appearance"), Description("The image to show when the mouse is hovering the control")]
