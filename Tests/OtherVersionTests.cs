@@ -48,6 +48,18 @@ public class OtherVersionTests
       Ui.Call(form, "OnKeyDown", new KeyEventArgs(keys));
   }
 
+  /// <summary>Presses the slider's bar, or the knob when it is there, and drags it to the share of the bar.</summary>
+  static void Drag(Slider slider, float from, float to)
+  {
+    int knob = slider.KnobImage.Width;
+    foreach(string step in new[] { "OnMouseDown", "OnMouseMove", "OnMouseUp" })
+    {
+      float share = step == "OnMouseDown" ? from : to;
+      int x = knob / 2 + (int)Math.Round(share * (slider.Width - knob));
+      Ui.Call(slider, step, new MouseEventArgs(MouseButtons.Left, 1, x, slider.Height / 2, 0));
+    }
+  }
+
   [Fact]
   public void ReaderShowsEachWordForItsWeightedTimeAndItsKeysAndSliderMoveThroughTheText()
   {
@@ -55,14 +67,22 @@ public class OtherVersionTests
     {
       Reader reader = OpenReader(Words + " end.");
       var timer = Ui.Get<Timer>(reader, "tmrBlinker");
+      Assert.Equal(200, timer.Interval);
       // 200 ms (300 wpm) times 1 + 2 characters of 5 %.
       Assert.Equal(("w1", 220), (Tick(reader), timer.Interval));
       Assert.Equal(("w2", 220), (Tick(reader), timer.Interval));
+      // Right raises the speed by 2 wpm: 350 wpm is 171 ms.
+      for(int i = 0; i < 25; i++)
+        Key(reader, Keys.Right);
+      Assert.Equal((350, 171), (OtherSettings.Default.BaseWpm, timer.Interval));
+      Assert.Equal(("w3", 188), (Tick(reader), timer.Interval));
 
       Key(reader, Keys.Space);
       Assert.True(timer.Enabled);
       Key(reader, Keys.Space);
       Assert.False(timer.Enabled);
+      // The pause shows the slider at the place reached and keeps the word just read.
+      Assert.Equal("w3", Shown(reader));
 
       var slider = Ui.Get<SimpleSlider>(reader, "slider");
       // 41 words: key 5 goes to word 21 (from 0) and moves the slider to its share.
@@ -71,19 +91,23 @@ public class OtherVersionTests
       Assert.Equal("w22", Tick(reader));
       Key(reader, Keys.Back);
       Assert.Equal("w8", Tick(reader));
-      slider.Value = 0.25f;
+      Drag(slider, 0.25f, 0.25f);
       Assert.Equal("w11", Shown(reader));
       Key(reader, Keys.D9);
+      // Reading on hides the pause bar, which shows again at the end.
+      Key(reader, Keys.Space);
       Assert.Equal(new[] { "w38", "w39", "w40" }, new[] { Tick(reader), Tick(reader), Tick(reader) });
-      // "end." weighs 1 + 4 x 5 % - 5 % + 30 %.
-      Assert.Equal(("end.", 290), (Tick(reader), timer.Interval));
+      // "end." weighs 1 + 4 x 5 % - 5 % + 30 % of 171 ms.
+      Assert.Equal(("end.", 247), (Tick(reader), timer.Interval));
+      Assert.StartsWith("Finished!", Tick(reader));
+      Assert.Equal(1f, slider.Value);
 
       Key(reader, Keys.F);
       Assert.Equal(FormBorderStyle.None, reader.FormBorderStyle);
       Key(reader, Keys.Escape);
       Assert.Equal(FormBorderStyle.SizableToolWindow, reader.FormBorderStyle);
       Assert.True(reader.Visible);
-      slider.Value = 0.25f;
+      Drag(slider, 0.25f, 0.25f);
       Key(reader, Keys.Escape);
       Assert.False(reader.Visible);
 
@@ -96,7 +120,7 @@ public class OtherVersionTests
   [Fact]
   public void PreferencesShowTheStoredValuesStoreThemOnDoneRestoreAndClearBookmarks()
   {
-    // The reader's Right key can take BaseWpm under the box's 50.
+    // The reader's Left key can take BaseWpm under the box's 50.
     OtherSettings.Default.BaseWpm = 4;
     OtherSettings.Default.OrdinaryWeight = 7.5M;
     Speed_Reader_Enhanced.Program.BookManager.SubmitBookmark("Some book", 3);
@@ -142,10 +166,10 @@ public class OtherVersionTests
       Assert.True(reader.TopMost);
       Assert.False(OtherSettings.Default.TopMost);
 
-      Key(reader, Keys.Left);
+      Key(reader, Keys.Right);
       Assert.Equal(302, Ui.Get<NumericUpDown>(preferences, "nudBaseWpm").Value);
-      Key(reader, Keys.Right);
-      Key(reader, Keys.Right);
+      Key(reader, Keys.Left);
+      Key(reader, Keys.Left);
       Assert.Equal(298, Ui.Get<NumericUpDown>(preferences, "nudBaseWpm").Value);
     });
   }
@@ -184,18 +208,23 @@ public class OtherVersionTests
   }
 
   [Fact]
-  public void BookmarksSavedWhenTheProgramEndsAreThereAtTheNextStart()
+  public void BookmarksAndSettingsSavedWhenTheProgramEndsAreThereAtTheNextStart()
   {
     Ui.Run(() =>
     {
       Ui.WhenShown(f => f is MainForm, main =>
       {
         Speed_Reader_Enhanced.Program.BookManager.SubmitBookmark("A book read until word twelve", 12);
+        var preferences = new PreferencesForm();
+        preferences.Show();
+        Ui.Get<NumericUpDown>(preferences, "nudBackTrackAmount").Value = 20;
+        Ui.Get<Button>(preferences, "btnDone").PerformClick();
         main.Controls.OfType<ExitButton>().Single().PerformClick();
       });
       typeof(MainForm).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
     });
     Assert.Equal(12, new BookManager("Bookmarks.xml").GetBookmark("A BOOK READ UNTIL WORD TWELVE"));
+    Assert.Equal(20, new OtherSettings().BackTrackAmount);
   }
 
   [Fact]
@@ -265,13 +294,13 @@ public class OtherVersionTests
   [InlineData(0.26f, "w11")]
   [InlineData(1f, "w40")]
   [InlineData(1.5f, "w40")]
-  public void SliderValueMapsToAWordAndStaysWithinTheText(float value, string word)
+  public void SliderDragMapsToAWordAndStaysWithinTheText(float value, string word)
   {
     Ui.Run(() =>
     {
       Reader reader = OpenReader(Words);
       var slider = Ui.Get<SimpleSlider>(reader, "slider");
-      slider.Value = value;
+      Drag(slider, 0f, value);
       Assert.InRange(slider.Value, 0f, 1f);
       Assert.Equal(word, Shown(reader));
     });

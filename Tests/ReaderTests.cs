@@ -85,6 +85,12 @@ public class ReaderTests
         seekBar.Value = 250;
         Ui.Call(reader, "trackBar_Scroll", seekBar, EventArgs.Empty);
         Assert.Equal("w11", Shown(reader));
+        // A key pressed while the seek bar has the focus is first offered as the program's loop
+        // offers it; the bar leaves Right to the reader.
+        seekBar.Focus();
+        Message right = Message.Create(seekBar.Handle, 0x100, (IntPtr)Keys.Right, IntPtr.Zero);
+        Assert.True(seekBar.PreProcessMessage(ref right));
+        Assert.Equal(200, timer.Interval);
 
         Key(reader, Keys.Control | Keys.F);
         Ui.PumpUntil(() => reader.FullScreen);

@@ -2,7 +2,7 @@
  * Opens the main window, unless the first argument is "-cleanup" and Last_Text.txt exists in the
  * working directory; then it deletes that file and exits without a window. The reader windows'
  * bookmarks are read from Bookmarks.xml, beside Last_Text.txt, at the start and saved there when
- * the main window has closed.
+ * the main window has closed; the other version's settings are saved then too.
  */
 using System;
 using System.Windows.Forms;
@@ -55,6 +55,7 @@ namespace Speed_Reader_Enhanced
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MainForm());
             BookManager.Save();
+            SpeedReaderEnhanced.Properties.Settings.Default.Save();
         }
     }
 }

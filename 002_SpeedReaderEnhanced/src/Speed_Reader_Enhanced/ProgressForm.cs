@@ -73,7 +73,7 @@ namespace Speed_Reader_Enhanced
         private void worker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             progressBar.Progress = e.ProgressPercentage;
-            lblStatus.Text = "Read page " + e.UserState + " of " + _startPage + " to " + _endPage;
+            lblStatus.Text = "Reading page " + e.UserState + " (pages " + _startPage + " to " + _endPage + ")";
         }
 
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

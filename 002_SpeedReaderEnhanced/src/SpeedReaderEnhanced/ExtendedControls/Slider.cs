@@ -3,7 +3,7 @@
  * bar, then the knob image is drawn at Value's share of the free width; KnobRolloverImage takes
  * its place while the pointer is over the knob. Dragging the knob sets Value, and with
  * AllowQuickTracking a press on the bar moves the knob's centre there first. ValueChanged follows
- * every change of Value, whether the user or the code made it.
+ * the user's moves of the knob only: a Value set by code moves the knob without raising it.
  */
 using System;
 using System.ComponentModel;
@@ -30,7 +30,7 @@ namespace SpeedReaderEnhanced.ExtendedControls
             SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
         }
 
-        [Description("Occurs when the value has changed")]
+        [Description("Occurs when the user has moved the knob")]
         public event EventHandler ValueChanged;
 
         [Category("Appearance")]
@@ -74,9 +74,18 @@ namespace SpeedReaderEnhanced.ExtendedControls
                 if (clamped == _value) return;
                 _value = clamped;
                 Invalidate();
-                if (ValueChanged != null)
-                    ValueChanged(this, EventArgs.Empty);
             }
+        }
+
+        /// <summary>
+        /// Sets Value as the user's move and raises ValueChanged when the knob moved.
+        /// </summary>
+        private void MoveKnob(float value)
+        {
+            var before = _value;
+            Value = value;
+            if (_value != before && ValueChanged != null)
+                ValueChanged(this, EventArgs.Empty);
         }
 
         private Rectangle KnobBounds
@@ -126,7 +135,7 @@ namespace SpeedReaderEnhanced.ExtendedControls
             {
                 _dragging = true;
                 _grip = knob.Width / 2;
-                Value = ValueAt(e.X);
+                MoveKnob(ValueAt(e.X));
             }
         }
 
@@ -134,7 +143,7 @@ namespace SpeedReaderEnhanced.ExtendedControls
         {
             base.OnMouseMove(e);
             if (_dragging)
-                Value = ValueAt(e.X);
+                MoveKnob(ValueAt(e.X));
             var over = KnobBounds.Contains(e.Location);
             if (over != _overKnob)
             {

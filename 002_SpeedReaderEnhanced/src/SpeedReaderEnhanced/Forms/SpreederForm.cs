@@ -48,24 +48,24 @@ namespace SpeedReaderEnhanced.Forms
         {
             switch (keyData)
             {
-                case Keys.Right:
+                case Keys.Left:
                     {
-                        // BaseWpm is used directly as the timer interval in milliseconds, so Right
-                        // lowers the delay and speeds reading up. The check keeps the interval
-                        // from going below 4.
+                        // BaseWpm is in words per minute, so Left lowers it and slows reading
+                        // down; the timer takes its interval in milliseconds. The check keeps the
+                        // speed from going below 4.
                         if (Settings.Default.BaseWpm > 5)
                         {
                             Settings.Default.BaseWpm -= 2;
-                            tmrBlinker.Interval = Settings.Default.BaseWpm;
+                            tmrBlinker.Interval = WordTiming.BaseInterval;
                             UpdateSettingsWindow();
                         }
                         return true;
                     }
-                // Raising the interval slows reading down. No upper bound is applied.
-                case Keys.Left:
+                // Right raises the speed and speeds reading up. No upper bound is applied.
+                case Keys.Right:
                     {
                         Settings.Default.BaseWpm += 2;
-                        tmrBlinker.Interval = Settings.Default.BaseWpm;
+                        tmrBlinker.Interval = WordTiming.BaseInterval;
                         UpdateSettingsWindow();
                         return true;
                     }
@@ -187,7 +187,7 @@ namespace SpeedReaderEnhanced.Forms
         {
             lblWordDisplay.BackColor = Settings.Default.BackColor;
             lblWordDisplay.ForeColor = Settings.Default.ForeColor;
-            tmrBlinker.Interval = Settings.Default.BaseWpm;
+            tmrBlinker.Interval = WordTiming.BaseInterval;
             picBackColor.BackColor = Settings.Default.BackColor;
             picForeColor.BackColor = Settings.Default.ForeColor;
 
