@@ -29,8 +29,9 @@ public class MainFormTests : IDisposable
   }
 
   /// <summary>
-  /// Default settings and an empty working folder. It is one folder, emptied for each test, as
-  /// Mono's file dialogs open where they were last used.
+  /// No saved settings, as at a first start (Reset would save the defaults), and an empty working
+  /// folder. It is one folder, emptied for each test, as Mono's file dialogs open where they were
+  /// last used.
   /// </summary>
   public static void FreshStart()
   {
@@ -39,7 +40,10 @@ public class MainFormTests : IDisposable
     foreach(string file in Directory.GetFiles(folder))
       File.Delete(file);
     Environment.CurrentDirectory = folder;
-    Settings.Default.Reset();
+    string data = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+    foreach(string config in Directory.GetFiles(data, "user.config", SearchOption.AllDirectories).Where(f => f.Contains("Tests_")))
+      File.Delete(config);
+    Settings.Default.Reload();
   }
 
   static MainForm Open()
@@ -215,6 +219,7 @@ public class MainFormTests : IDisposable
       Ui.Get<CheckBox>(form, "chkTopMost").Checked = true;
       form.Controls.OfType<ExitButton>().Single().PerformClick();
 
+      Assert.Equal(System.Drawing.Color.White, new Settings().BackColor);
       Settings.Default.Reload();
       MainForm next = Open();
       Assert.Equal(1200, Ui.Get<NumericUpDown>(next, "nudInterval").Value);

@@ -19,7 +19,7 @@ public class OtherVersionTests
   public OtherVersionTests()
   {
     MainFormTests.FreshStart();
-    OtherSettings.Default.Reset();
+    OtherSettings.Default.Reload();
     // Threshold 1: no word is combined with the next.
     OtherSettings.Default.MinimumCharsToCombine = 1;
     Speed_Reader_Enhanced.Program.BookManager.Clear();
@@ -224,7 +224,7 @@ public class OtherVersionTests
       typeof(MainForm).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
     });
     Assert.Equal(12, new BookManager("Bookmarks.xml").GetBookmark("A BOOK READ UNTIL WORD TWELVE"));
-    Assert.Equal(20, new OtherSettings().BackTrackAmount);
+    Assert.Equal((20, System.Drawing.Color.White), (new OtherSettings().BackTrackAmount, new OtherSettings().BackColor));
   }
 
   [Fact]

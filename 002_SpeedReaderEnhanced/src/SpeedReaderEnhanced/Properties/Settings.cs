@@ -15,6 +15,15 @@ namespace SpeedReaderEnhanced.Properties
             get { return defaultInstance; }
         }
 
+        public override void Save()
+        {
+            // Mono writes a setting still at its default as an empty value, which reads back as
+            // Color.Empty; giving each setting its own value makes it write the value itself.
+            foreach (SettingsProperty property in Properties)
+                this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("True")]
         public bool AntiAliased

@@ -16,6 +16,15 @@ namespace Speed_Reader_Enhanced.Properties
             get { return defaultInstance; }
         }
 
+        public override void Save()
+        {
+            // Mono writes a setting still at its default as an empty value, which reads back as
+            // Color.Empty; giving each setting its own value makes it write the value itself.
+            foreach (SettingsProperty property in Properties)
+                this[property.Name] = this[property.Name];
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("True")]
         public bool AntiAliased
