@@ -152,7 +152,12 @@ public class MainFormTests : IDisposable
 
       Ui.ChooseFile(large);
       Ui.WhenShown(f => f is PageRangeForm, range => Ui.Get<Button>(range, "btnOk").PerformClick());
-      Ui.WhenShown(f => f is ProgressForm, progress => Ui.Get<Button>(progress, "btnCancel").PerformClick());
+      Ui.WhenShown(f => f is ProgressForm, progress =>
+      {
+        // A bar collapsed to a line still shows.
+        Ui.Get<Control>(progress, "progressBar").Height = 1;
+        Ui.Get<Button>(progress, "btnCancel").PerformClick();
+      });
       Ui.Get<Button>(form, "btnOpenFile").PerformClick();
       Assert.Equal(body, Body(form).Text);
     });

@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -68,8 +70,14 @@ public class OtherVersionTests
       Reader reader = OpenReader(Words + " end.");
       var timer = Ui.Get<Timer>(reader, "tmrBlinker");
       Assert.Equal(200, timer.Interval);
+      // Each word rebuilds the display's buffer and gradient, and releases the old ones.
+      var display = Ui.Get<Control>(reader, "lblWordDisplay");
+      Graphics buffer = Ui.Get<BufferedGraphics>(display, "_bufferedGraphics").Graphics;
+      var gradient = Ui.Get<LinearGradientBrush>(display, "_LGB");
       // 200 ms (300 wpm) times 1 + 2 characters of 5 %.
       Assert.Equal(("w1", 220), (Tick(reader), timer.Interval));
+      Assert.Throws<ArgumentException>(() => buffer.Clear(Color.Red));
+      Assert.Throws<ArgumentException>(() => gradient.WrapMode);
       Assert.Equal(("w2", 220), (Tick(reader), timer.Interval));
       // Right raises the speed by 2 wpm: 350 wpm is 171 ms.
       for(int i = 0; i < 25; i++)
@@ -104,6 +112,12 @@ public class OtherVersionTests
 
       Key(reader, Keys.F);
       Assert.Equal(FormBorderStyle.None, reader.FormBorderStyle);
+      // Losing the focus while reading in full screen pauses and puts the parked cursor back.
+      Drag(slider, 0.25f, 0.25f);
+      Cursor.Position = new Point(100, 100);
+      Key(reader, Keys.Space);
+      Ui.Call(reader, "OnLostFocus", EventArgs.Empty);
+      Assert.Equal((false, new Point(100, 100)), (timer.Enabled, Cursor.Position));
       Key(reader, Keys.Escape);
       Assert.Equal(FormBorderStyle.SizableToolWindow, reader.FormBorderStyle);
       Assert.True(reader.Visible);
@@ -131,6 +145,11 @@ public class OtherVersionTests
       Assert.Equal("Preferences", Ui.Get<Control>(preferences, "_captionStrip").Text);
       Assert.Equal(50, Ui.Get<NumericUpDown>(preferences, "nudBaseWpm").Value);
       Assert.Equal(7.5M, Ui.Get<NumericUpDown>(preferences, "nudOrdinWeight").Value);
+      // A resized check box makes a new buffer and releases the old one.
+      var fullScreen = Ui.Get<VSCheckBox>(preferences, "chkFullScreen");
+      Graphics buffer = Ui.Get<BufferedGraphics>(fullScreen, "_bufGraphics").Graphics;
+      fullScreen.Width += 10;
+      Assert.Throws<ArgumentException>(() => buffer.Clear(Color.Red));
       Assert.Equal("Approx. WPM: 36\nBase Interval (MS): 1200\nApprox. Interval (MS) 1677", Ui.Get<Label>(preferences, "lblApproxWPM").Text);
 
       Ui.Get<NumericUpDown>(preferences, "nudOrdinWeight").Value = 5.5M;

@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.IO;
 using System.Linq;
@@ -65,7 +67,13 @@ public class ReaderTests
       ShowReader(main, reader =>
       {
         var timer = Ui.Get<Timer>(reader, "tmrBlinker");
+        // Each word rebuilds the display's buffer and gradient, and releases the old ones.
+        var display = Ui.Get<Control>(reader, "lblWordDisplay");
+        Graphics buffer = Ui.Get<BufferedGraphics>(display, "_bufferedGraphics").Graphics;
+        var gradient = Ui.Get<LinearGradientBrush>(display, "_LGB");
         Assert.Equal(new[] { "w1", "w2", "w3" }, new[] { Tick(reader), Tick(reader), Tick(reader) });
+        Assert.Throws<ArgumentException>(() => buffer.Clear(Color.Red));
+        Assert.Throws<ArgumentException>(() => gradient.WrapMode);
 
         Key(reader, Keys.Space);
         Assert.True(timer.Enabled);
@@ -94,13 +102,17 @@ public class ReaderTests
 
         Key(reader, Keys.Control | Keys.F);
         Ui.PumpUntil(() => reader.FullScreen);
+        // Losing the focus while reading in full screen pauses and puts the parked cursor back.
+        Cursor.Position = new Point(100, 100);
+        Key(reader, Keys.Space);
+        Ui.Call(reader, "OnLostFocus", EventArgs.Empty);
+        Assert.Equal((false, new Point(100, 100)), (timer.Enabled, Cursor.Position));
         Key(reader, Keys.Escape);
         Ui.PumpUntil(() => !reader.FullScreen);
         Assert.True(reader.Visible);
 
         Ui.Get<Button>(reader, "btnSettings").PerformClick();
         Assert.True(Ui.Get<Panel>(reader, "pnlSettings").Visible);
-        var display = Ui.Get<Control>(reader, "lblWordDisplay");
         Ui.Get<NumericUpDown>(reader, "nudFadeIntensity").Value = -40;
         Ui.Get<NumericUpDown>(reader, "nudFadeWidth").Value = 30;
         Ui.Get<NumericUpDown>(reader, "nudTextConstrast").Value = 6;
@@ -111,6 +123,10 @@ public class ReaderTests
         Assert.Equal(6, Ui.Get<int>(display, "_textContrast"));
         Assert.Equal(TextRenderingHint.SystemDefault, Ui.Get<TextRenderingHint>(display, "_renderingHint"));
 
+        // Holding Right speeds up to the least interval that the main window takes back.
+        for(int i = 0; i < 100; i++)
+          Key(reader, Keys.Right);
+        Assert.Equal(16, timer.Interval);
         Tick(reader);
         Key(reader, Keys.Escape);
         Assert.False(reader.Visible);
@@ -136,6 +152,7 @@ public class ReaderTests
       ShowReader(main, reader =>
       {
         var timer = Ui.Get<Timer>(reader, "tmrBlinker");
+        Key(reader, Keys.Space);
         // Groups grow while under MinimumCharsToCombine - 2 (5) characters.
         Assert.Equal(("Go on", 200), (Tick(reader), timer.Interval));
         Assert.Equal(("now.", 500), (Tick(reader), timer.Interval));
@@ -144,6 +161,9 @@ public class ReaderTests
         Tick(reader);
         Tick(reader);
         Assert.StartsWith("Finished!", Shown(reader));
+        // The end pauses, so one Space reads again.
+        Key(reader, Keys.Space);
+        Assert.True(timer.Enabled);
       });
     });
   }

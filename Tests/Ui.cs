@@ -27,6 +27,9 @@ static class Ui
       foreach(Action action in _work.GetConsumingEnumerable())
         action();
     });
+    // An exception in a window's message, which the program would show in an error dialog,
+    // fails the test.
+    Application.ThreadException += (sender, e) => _actError = _actError ?? e.Exception;
     thread.SetApartmentState(ApartmentState.STA);
     thread.IsBackground = true;
     thread.Start();

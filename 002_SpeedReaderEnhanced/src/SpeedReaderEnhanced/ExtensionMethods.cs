@@ -20,7 +20,8 @@ namespace SpeedReaderEnhanced
             foreach (var control in parent.Controls)
             {
                 if (control is NumericUpDown || control is RichTextBox)
-                    graphics.DrawRectangle(new Pen(Color.FromArgb(20, 20, 20)), ((Control)control).Left - 1, ((Control)control).Top - 1, ((Control)control).Width + 1, ((Control)control).Height + 1);
+                    using (var pen = new Pen(Color.FromArgb(20, 20, 20)))
+                        graphics.DrawRectangle(pen, ((Control)control).Left - 1, ((Control)control).Top - 1, ((Control)control).Width + 1, ((Control)control).Height + 1);
             }
         }
 

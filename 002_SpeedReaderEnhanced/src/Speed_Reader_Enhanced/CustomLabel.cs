@@ -56,7 +56,11 @@ namespace Speed_Reader_Enhanced
 			{// 'attach' bufferedGraphics context to our drawing surface
 				_gfxContext.MaximumBuffer = new Size(Width+1, Height+1);
 				// Allocate 'the' buffer, which is in content, not memory
-				_bufferedGraphics = _gfxContext.Allocate(CreateGraphics(), ClientRectangle);
+				// The old buffer is released, and so is the window's Graphics once the buffer is
+				// made from it.
+				if (_bufferedGraphics != null) _bufferedGraphics.Dispose();
+				using (Graphics windowGraphics = CreateGraphics())
+					_bufferedGraphics = _gfxContext.Allocate(windowGraphics, ClientRectangle);
 				// Now lets Setup some quality properties and rendering attributes
 				_bufferedGraphics.Graphics.CompositingQuality = CompositingQuality.HighQuality;
 				_bufferedGraphics.Graphics.InterpolationMode=InterpolationMode.HighQualityBicubic;
@@ -75,6 +79,8 @@ namespace Speed_Reader_Enhanced
 				// the ColorBlend assigned below.
 				int width = Width;
 				// Create a new LinearGradientBrush
+				// in place of the old one
+				if (_LGB != null) _LGB.Dispose();
 				_LGB = new LinearGradientBrush(new Point(0,0),new Point(width, 0),Color.Red,Color.Red);
 				// Create a new ColorBlend object
 				ColorBlend myColorBlend = new ColorBlend();
@@ -124,7 +130,8 @@ namespace Speed_Reader_Enhanced
 			// 3).
 			PointF drawPoint = new PointF(Width / 2 - textSize.Width / 2,
 				Height / 2 - textSize.Height / 2);
-			_bufferedGraphics.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), drawPoint);
+			using (SolidBrush foreBrush = new SolidBrush(ForeColor))
+				_bufferedGraphics.Graphics.DrawString(Text, Font, foreBrush, drawPoint);
 			// Now draw the buffered graphics to screen
 			_bufferedGraphics.Render(e.Graphics);
 		}

@@ -204,7 +204,8 @@ namespace Speed_Reader_Enhanced
                     // Remembered so that the next open dialog starts on the same filter.
                     Settings.Default.LastFilterIndex = ofdSelectFile.FilterIndex;
 
-                    if (txtBody.TextLength > txtBody.TextLength + 10)
+                    // A body within ten characters of the box's length limit was likely cut off.
+                    if (txtBody.TextLength + 10 > txtBody.MaxLength)
                     {
                         MessageBox.Show("Not all characters could be shown in the textbox!");
                     }

@@ -159,14 +159,17 @@ namespace Speed_Reader_Enhanced
         /// </summary>
         private void tmrBlinker_Tick(object sender, EventArgs e)
         {
-            // Reaching `_words.Length` stops the timer, shows the pause bar and puts the cursor
-            // back if it was moved for full screen.
+            // Reaching `_words.Length` pauses: it stops the timer, shows the pause bar and shows
+            // and puts back the cursor if it was hidden and moved for full screen.
             if( _stringIndex == _words.Length )
             {
                 lblWordDisplay.Text = "Finished! Press escape to close this window";
+                if( tmrBlinker.Enabled && FullScreen )
+                    Cursor.Show();
                 if( _restoreCursorPos != Point.Empty && FullScreen )
                     Cursor.Position = _restoreCursorPos;
                 tmrBlinker.Stop();
+                _isPaused = true;
                 _isFinished = true;
                 pnlPauseControls.Show();
                     return;
@@ -196,15 +199,16 @@ namespace Speed_Reader_Enhanced
         #region Key event handling
         /// <summary>
         /// Handled here so arrow keys and Space reach the form before child controls use them.
-        /// Right lowers the interval by 2 ms, which speeds reading, and Left raises it. The new
-        /// value is stored in settings, so punctuation delays are recomputed from it on later
-        /// ticks.
+        /// Right lowers the interval by 2 ms, which speeds reading, down to the 16 ms that the main
+        /// window's interval box takes at least, and Left raises it. The new value is stored in
+        /// settings, so punctuation delays are recomputed from it on later ticks.
         /// </summary>
         protected override bool ProcessDialogKey( Keys keyData )
         {
             if( keyData.Equals( Keys.Right) )
             {
-                Properties.Settings.Default.Interval -= 2;
+                if( Properties.Settings.Default.Interval - 2 >= 16 )
+                    Properties.Settings.Default.Interval -= 2;
                 tmrBlinker.Interval = Properties.Settings.Default.Interval;
                 return true;
             }
@@ -263,12 +267,12 @@ namespace Speed_Reader_Enhanced
             }
             // Top-row digit keys have `Keys` values equal to the character codes '0'–'9', so the
             // cast tells digits from other keys. Any other key pressed without Ctrl toggles pause.
-            if( !Char.IsNumber( (char)e.KeyCode ) && !e.Control )
+            if( !Char.IsDigit( (char)e.KeyCode ) && !e.Control )
             {
                 ToggleBlinker();
                 return;
             }
-            if( Char.IsNumber( (char)e.KeyCode ) && !e.Control )
+            if( Char.IsDigit( (char)e.KeyCode ) && !e.Control )
             {
                 int t;
                 bool p = Int32.TryParse( ( (char)e.KeyCode ).ToString(), out t );
@@ -285,7 +289,7 @@ namespace Speed_Reader_Enhanced
         /// <summary>
         /// Starts only when paused and not finished; in every other case it pauses. When starting
         /// in full screen, it saves the cursor, parks it at the screen's bottom-right size point
-        /// and hides it. Pausing shows and restores it.
+        /// and hides it. Pausing shows the cursor again if it was hidden, and restores it.
         /// </summary>
         private void ToggleBlinker()
         {
@@ -304,10 +308,11 @@ namespace Speed_Reader_Enhanced
             }
             else
             {
+                if( tmrBlinker.Enabled && FullScreen )
+                    Cursor.Show();
                 tmrBlinker.Stop();
                 _isPaused = true;
                 pnlPauseControls.Show();
-                Cursor.Show();
                 if( _restoreCursorPos != Point.Empty && FullScreen )
                     Cursor.Position = _restoreCursorPos;
             }
@@ -317,13 +322,14 @@ namespace Speed_Reader_Enhanced
         #region Form Events
         /// <summary>
         /// Saves the index of the next unread word for the constructor to resume from.
-        /// `Cursor.Show` balances any `Hide` done during full-screen playback.
+        /// `Cursor.Show` balances the `Hide` done if it closes during full-screen playback.
         /// </summary>
         protected override void OnFormClosed( FormClosedEventArgs e )
         {
             base.OnFormClosed( e );
             Properties.Settings.Default.LastBookPos = _stringIndex;
-            Cursor.Show();
+            if( tmrBlinker.Enabled && FullScreen )
+                Cursor.Show();
         }
 
         /// <summary>
@@ -346,12 +352,18 @@ namespace Speed_Reader_Enhanced
         }
 
         /// <summary>
-        /// Pauses directly rather than through `ToggleBlinker`, so cursor visibility and position
-        /// are left as they are.
+        /// Pauses directly rather than through `ToggleBlinker`, showing and putting back the
+        /// cursor if full-screen playback hid it.
         /// </summary>
         protected override void OnLostFocus( EventArgs e )
         {
             base.OnLostFocus( e );
+            if( tmrBlinker.Enabled && FullScreen )
+            {
+                Cursor.Show();
+                if( _restoreCursorPos != Point.Empty )
+                    Cursor.Position = _restoreCursorPos;
+            }
             this._isPaused = true;
             this.tmrBlinker.Stop();
             pnlPauseControls.Visible = true;
@@ -495,7 +507,9 @@ namespace Speed_Reader_Enhanced
                         Size = new Size( 663, 525 );
                         CenterToScreen();
                     }
-                    Cursor.Show();
+                    // Shows the cursor that full screen hid while the timer runs.
+                    if( tmrBlinker.Enabled )
+                        Cursor.Show();
                     if( _restoreCursorPos != Point.Empty )
                     {
                         Cursor.Position = _restoreCursorPos;

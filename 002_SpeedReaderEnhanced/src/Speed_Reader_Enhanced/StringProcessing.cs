@@ -143,7 +143,7 @@ namespace Speed_Reader_Enhanced
             string[] split = body.Split(new char[] { ' ', '\r', '\n', '\t' }, options);
             List<string> ret = new List<string>();
 
-            if (split.Length > 1)
+            if (split.Length > 0)
             {
                for (int i = 0; i < split.Length; i++)
                {

@@ -4,7 +4,8 @@
  * completed share of the width with a gradient made from BackColor. It then outlines the bar in
  * black and can centre the percent text. The gradients depend on the current size and BackColor,
  * so they are rebuilt when either changes; the bitmap is rebuilt on every resize. Setting
- * Progress, BackColor, ForeColor or Font invalidates the control to start the next paint.
+ * Progress, BackColor, ForeColor or Font invalidates the control to start the next paint. A size
+ * with no area (or under 2 pixels high, for the gradients) keeps the old bitmap and gradients.
  */
 using System;
 using System.Windows.Forms;
@@ -69,13 +70,18 @@ namespace Speed_Reader_Enhanced
 		/// </summary>
 		void CreateGradient()
 		{
-			if (this!=null)
+			// A control with no width or under 2 pixels high has no area for the gradients; it
+			// keeps the ones it has.
+			if (this!=null && Width > 0 && Height > 1)
 			{
 				//Create a color similar to the BackColor that will be the brightest
 				Color tempBright = ChangeColorBrightness(BackColor, + 22);
 				// The brushes span only the top half of the control. Past that rectangle they
 				// repeat as set by WrapMode.
 				Rectangle gradRect = new Rectangle(0,0,this.Width,this.Height/2);
+				// The new gradients take the old ones' place.
+				if (_LGBDesat != null) _LGBDesat.Dispose();
+				if (_LGBIllum != null) _LGBIllum.Dispose();
 				//Create a gradient for desaturating
 				_LGBDesat= new LinearGradientBrush( gradRect,Color.Gray,Color.Silver,90,true);
 				_LGBDesat.WrapMode=WrapMode.TileFlipX;//Gradient should wrap, flip on x.
@@ -90,9 +96,15 @@ namespace Speed_Reader_Enhanced
 		void UpdateBackBuffer()
 		{
 			// The bitmap is sized to the whole control, so it must be replaced whenever the
-			// control is resized.
-			_drawingSurface= new Bitmap(this.Width,this.Height);
-			_backBuffer= Graphics.FromImage(_drawingSurface);
+			// control is resized. The old one and its Graphics are released. A control with no
+			// area keeps the old ones, as a bitmap can't be empty.
+			if (Width > 0 && Height > 0)
+			{
+				if (_backBuffer != null) _backBuffer.Dispose();
+				if (_drawingSurface != null) _drawingSurface.Dispose();
+				_drawingSurface= new Bitmap(this.Width,this.Height);
+				_backBuffer= Graphics.FromImage(_drawingSurface);
+			}
 		}
 		/// <summary>
 		/// Opaque is set in the constructor, so no background is erased before this runs and every
@@ -121,10 +133,12 @@ namespace Speed_Reader_Enhanced
 				_backBuffer.DrawString(Progress.ToString()  +  '%',Font,_foreBrush,ptxt);
 			}		
 			//Copy the backBuffer to the screen.
-			Graphics gr= this.CreateGraphics();
-			// The finished frame is copied in one call, so the visible control never shows a
-			// half-drawn bar.
-			gr.DrawImage(_drawingSurface,Point.Empty);
+			using (Graphics gr= this.CreateGraphics())
+			{
+				// The finished frame is copied in one call, so the visible control never shows a
+				// half-drawn bar.
+				gr.DrawImage(_drawingSurface,Point.Empty);
+			}
 		}
 
 		protected override void OnResize(EventArgs e)
@@ -210,6 +224,7 @@ namespace Speed_Reader_Enhanced
 			set
 			{
 				base.ForeColor=value;
+				if (_foreBrush != null) _foreBrush.Dispose();
 				_foreBrush= new SolidBrush(ForeColor);
 				this.Invalidate();
 			}
@@ -249,6 +264,7 @@ namespace Speed_Reader_Enhanced
 			if (_LGBDesat != null) _LGBDesat.Dispose();
 			if (_LGBIllum != null) _LGBIllum.Dispose();
 			if (_foreBrush != null) _foreBrush.Dispose();
+			if (_backBuffer != null) _backBuffer.Dispose();
 			if (_drawingSurface != null) _drawingSurface.Dispose();
 			base.Dispose( disposing );
 		}

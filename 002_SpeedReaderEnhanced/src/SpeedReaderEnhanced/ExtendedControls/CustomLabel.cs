@@ -57,7 +57,11 @@ namespace SpeedReaderEnhanced.ExtendedControls
                 // Makes the context's maximum buffer just larger than the control so the whole
                 // client area fits in it.
                 _graphicsContext.MaximumBuffer = new Size(Width + 1, Height + 1);
-                _bufferedGraphics = _graphicsContext.Allocate(CreateGraphics(), ClientRectangle);
+                // The old buffer is released, and so is the window's Graphics once the buffer is
+                // made from it.
+                _bufferedGraphics?.Dispose();
+                using (var windowGraphics = CreateGraphics())
+                    _bufferedGraphics = _graphicsContext.Allocate(windowGraphics, ClientRectangle);
 
                 _bufferedGraphics.Graphics.CompositingQuality = CompositingQuality.HighQuality;
                 _bufferedGraphics.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
@@ -68,6 +72,8 @@ namespace SpeedReaderEnhanced.ExtendedControls
                 _bufferedGraphics.Graphics.TextRenderingHint = _renderingHint;
                 // The gradient runs left to right across the full width; both start colours are
                 // replaced by the blend assigned below.
+                // It takes the old brush's place.
+                _LGB?.Dispose();
                 _LGB = new LinearGradientBrush(Point.Empty, new Point(Width, 0), Color.Red, Color.Red);
                 // Four stops: the edges are darkened and the band from _fadeWidthPercent to 1 -
                 // _fadeWidthPercent is plain BackColor, so 0.2 gives stops at 0, 0.2, 0.8 and 1.
@@ -118,7 +124,8 @@ namespace SpeedReaderEnhanced.ExtendedControls
             var y = Height / 2f - measuredString.Height / 2f;
 
             var point = new PointF(x, y);
-            _bufferedGraphics.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), point);
+            using (var foreBrush = new SolidBrush(ForeColor))
+                _bufferedGraphics.Graphics.DrawString(Text, Font, foreBrush, point);
 
             // Copies the finished buffer onto the control in a single step.
             _bufferedGraphics.Render(e.Graphics);

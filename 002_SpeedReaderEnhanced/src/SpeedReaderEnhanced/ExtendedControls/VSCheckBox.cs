@@ -152,7 +152,11 @@ namespace SpeedReaderEnhanced.ExtendedControls
                 _bufContext.MaximumBuffer = new Size(Width + 1, Height + 1);
                 // The buffer matches the client size at allocation time, which is why every size
                 // change calls this again.
-                _bufGraphics = _bufContext.Allocate(CreateGraphics(), ClientRectangle);
+                // The old buffer is released, and so is the window's Graphics once the buffer is
+                // made from it.
+                _bufGraphics?.Dispose();
+                using (var windowGraphics = CreateGraphics())
+                    _bufGraphics = _bufContext.Allocate(windowGraphics, ClientRectangle);
             }
         }
         private void DrawCheck()
@@ -163,8 +167,8 @@ namespace SpeedReaderEnhanced.ExtendedControls
             // faintly visible; on DarkGray (169,169,169) that gives (189,189,189).
             var bgOffset = ChangeColorBrightness(Parent.BackColor, 20);
             var checkColor = _checked ? Color.White : bgOffset;
-            var checkBrush = new Pen(checkColor, 2.5f);
-            _bufGraphics.Graphics.DrawLines(checkBrush, GetCheckMarkPoints());
+            using (var checkBrush = new Pen(checkColor, 2.5f))
+                _bufGraphics.Graphics.DrawLines(checkBrush, GetCheckMarkPoints());
             // reset to not break other drawings
             _bufGraphics.Graphics.PixelOffsetMode = PixelOffsetMode.Default;
             _bufGraphics.Graphics.SmoothingMode = SmoothingMode.Default;
@@ -187,7 +191,11 @@ namespace SpeedReaderEnhanced.ExtendedControls
         private void DrawBorder()
         {
             if (_showBorder)
-                ControlPaint.DrawBorder(_bufGraphics.Graphics, ClientRectangle, BorderPen.Color, ButtonBorderStyle.Solid);
+            {
+                // Drawn with the pen itself, so the focused border is 2 pixels wide.
+                using (var borderPen = BorderPen)
+                    _bufGraphics.Graphics.DrawRectangle(borderPen, 0, 0, Width - 1, Height - 1);
+            }
 
         }
         private void DrawBackColor()
@@ -237,7 +245,8 @@ namespace SpeedReaderEnhanced.ExtendedControls
                 var text = _bufGraphics.Graphics.MeasureString(Text, Font);
                 var y = (Height / 2.0f) - (text.Height / 2.0f);
                 var foreColor = (_mouseOver && Enabled) ? _darkHoverForeColor : ForeColor;
-                _bufGraphics.Graphics.DrawString(Text, Font, new SolidBrush(foreColor), new PointF(_TEXT_PADDING, y));
+                using (var textBrush = new SolidBrush(foreColor))
+                    _bufGraphics.Graphics.DrawString(Text, Font, textBrush, new PointF(_TEXT_PADDING, y));
             }
         }
         /// <summary>

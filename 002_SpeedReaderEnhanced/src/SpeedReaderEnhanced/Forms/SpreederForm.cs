@@ -124,10 +124,10 @@ namespace SpeedReaderEnhanced.Forms
                     var keyChar = (char)e.KeyCode;
 
                     // Any other key without Ctrl toggles pause, apart from digits.
-                    if (!char.IsNumber(keyChar) && !e.Control && _wordIndex != _words.Length - 1)
+                    if (!char.IsDigit(keyChar) && !e.Control && _wordIndex != _words.Length - 1)
                         TogglePause();
 
-                    else if (char.IsNumber(keyChar) && !e.Control)
+                    else if (char.IsDigit(keyChar) && !e.Control)
                     {
                         var success = int.TryParse(keyChar.ToString(), out int number);
                         if (success)
@@ -149,17 +149,23 @@ namespace SpeedReaderEnhanced.Forms
             // This saves the position before closing, keyed by the cleaned text used to look it up
             // in the constructor.
             Program.BookManager.SubmitBookmark(_textBody, _wordIndex);
-            Cursor.Show();
+            // Balances the Hide done if it closes during full-screen reading.
+            if (tmrBlinker.Enabled && FullScreen) Cursor.Show();
             base.OnClosing(e);
         }
 
         /// <summary>
         /// Losing focus always pauses and shows the pause controls, so reading never continues
-        /// unseen.
+        /// unseen. The cursor that full-screen reading hid is shown and put back.
         /// </summary>
         protected override void OnLostFocus(EventArgs e)
         {
             base.OnLostFocus(e);
+            if (tmrBlinker.Enabled && FullScreen)
+            {
+                Cursor.Show();
+                if (_restoreCursorPos != Point.Empty) Cursor.Position = _restoreCursorPos;
+            }
             _isPaused = true;
             tmrBlinker.Stop();
             pnlPauseControls.Visible = true;
@@ -208,11 +214,14 @@ namespace SpeedReaderEnhanced.Forms
             // shows a word and then advances.
             if (_wordIndex == _words.Length)
             {
+                if (tmrBlinker.Enabled && FullScreen)
+                    Cursor.Show();
                 if (_restoreCursorPos != Point.Empty && FullScreen)
                     Cursor.Position = _restoreCursorPos;
 
                 lblWordDisplay.Text = "Finished! Press escape to close this window";
                 tmrBlinker.Stop();
+                _isPaused = true;
                 _isFinished = true;
                 pnlPauseControls.Show();
                 return;
@@ -279,10 +288,12 @@ namespace SpeedReaderEnhanced.Forms
             }
             else
             {
+                // Only reading in full screen hid the cursor.
+                if (tmrBlinker.Enabled && FullScreen)
+                    Cursor.Show();
                 tmrBlinker.Stop();
                 _isPaused = true;
                 pnlPauseControls.Show();
-                Cursor.Show();
                 if (_restoreCursorPos != Point.Empty && FullScreen)
                     Cursor.Position = _restoreCursorPos;
             }
@@ -443,7 +454,8 @@ namespace SpeedReaderEnhanced.Forms
                         Size = new Size(663, 525);
                         CenterToScreen();
                     }
-                    Cursor.Show();
+                    // The cursor was hidden only if reading was running.
+                    if (tmrBlinker.Enabled) Cursor.Show();
                     if (_restoreCursorPos != Point.Empty)
                         Cursor.Position = _restoreCursorPos;
                 }
