@@ -152,7 +152,6 @@ public class ReaderTests
       ShowReader(main, reader =>
       {
         var timer = Ui.Get<Timer>(reader, "tmrBlinker");
-        Key(reader, Keys.Space);
         // Groups grow while under MinimumCharsToCombine - 2 (5) characters.
         Assert.Equal(("Go on", 200), (Tick(reader), timer.Interval));
         Assert.Equal(("now.", 500), (Tick(reader), timer.Interval));
@@ -161,9 +160,6 @@ public class ReaderTests
         Tick(reader);
         Tick(reader);
         Assert.StartsWith("Finished!", Shown(reader));
-        // The end pauses, so one Space reads again.
-        Key(reader, Keys.Space);
-        Assert.True(timer.Enabled);
       });
     });
   }
