@@ -5,12 +5,12 @@
 # through http_proxy. With no $DISPLAY it runs on Xvfb. Arguments go to the program (-cleanup).
 set -u
 root=$(cd "$(dirname "$0")" && pwd)
-exe="$root/002_SpeedReaderEnhanced/bin/Debug/net48/SpeedReaderEnhanced.exe"
-newer=$(find "$root/001_AboPersistanceUpdating" "$root/002_SpeedReaderEnhanced" "$root/stubs" -type f \
+exe="$root/SpeedReaderEnhanced/bin/Debug/net48/SpeedReaderEnhanced.exe"
+newer=$(find "$root/AboPersistanceUpdating" "$root/SpeedReaderEnhanced" "$root/stubs" -type f \
   \( -name '*.cs' -o -name '*.resx' -o -name '*.csproj' -o -name '*.config' -o -name '*.c' \) \
   -not -path '*/obj/*' -newer "$exe" 2>/dev/null | head -n 1)
 if [ ! -f "$exe" ] || [ -n "$newer" ]; then
-  dotnet build "$root/002_SpeedReaderEnhanced/SpeedReaderEnhanced.csproj" -nologo -v q || exit 1
+  dotnet build "$root/SpeedReaderEnhanced/SpeedReaderEnhanced.csproj" -nologo -v q || exit 1
 fi
 
 port=8765
