@@ -17,11 +17,11 @@ namespace SpeedReaderEnhanced
         {
             // Draws a one-pixel frame just outside each NumericUpDown and RichTextBox, which is
             // needed because those controls can have their own border turned off.
-            foreach (var control in parent.Controls)
+            foreach (Control control in parent.Controls)
             {
                 if (control is NumericUpDown || control is RichTextBox)
                     using (var pen = new Pen(Color.FromArgb(20, 20, 20)))
-                        graphics.DrawRectangle(pen, ((Control)control).Left - 1, ((Control)control).Top - 1, ((Control)control).Width + 1, ((Control)control).Height + 1);
+                        graphics.DrawRectangle(pen, control.Left - 1, control.Top - 1, control.Width + 1, control.Height + 1);
             }
         }
 

@@ -5,7 +5,6 @@
  * entries only in memory, and nothing reaches disk until Save is called.
  */
 using System.Collections.Generic;
-using System.Drawing.Printing;
 using System.IO;
 using System.Xml.Serialization;
 using System;
@@ -21,13 +20,13 @@ namespace SpeedReaderEnhanced
             BookProfiles = new List<BookProfile>();
 
             FileName = fileName;
-            var s = new XmlSerializer(typeof(List<BookProfile>));
+            var serializer = new XmlSerializer(typeof(List<BookProfile>));
             // When the file is missing the list stays empty, so every lookup returns 0.
             if (File.Exists(fileName))
             {
                 using (var stream = File.OpenRead(FileName))
                 {
-                    BookProfiles = (List<BookProfile>)s.Deserialize(stream);
+                    BookProfiles = (List<BookProfile>)serializer.Deserialize(stream);
                 }
             }
         }
@@ -58,12 +57,11 @@ namespace SpeedReaderEnhanced
             // Save removes all stored bookmarks.
             if (BookProfiles.Count > 0)
             {
-                XmlSerializer s;
-                s = new XmlSerializer(typeof(List<BookProfile>));
+                var serializer = new XmlSerializer(typeof(List<BookProfile>));
                 // FileMode.Create truncates an existing file, so the whole list is rewritten each
                 // time.
                 FileStream fs = File.Open(FileName, FileMode.Create, FileAccess.Write);
-                s.Serialize(fs, BookProfiles);
+                serializer.Serialize(fs, BookProfiles);
                 fs.Close();
             }
             else if (File.Exists(FileName))

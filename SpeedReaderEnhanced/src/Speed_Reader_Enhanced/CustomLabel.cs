@@ -73,24 +73,21 @@ namespace Speed_Reader_Enhanced
 				_bufferedGraphics.Graphics.TextRenderingHint = _renderingHint;
 				// Create a Horizontal gradient that is a bit darker then our background
 				// color
-				Color topLeftColor = BackColor;
-				Color middleLeftColor = BackColor;
 				// The brush runs from x = 0 to x = Width. Its two Red end colors are replaced by
 				// the ColorBlend assigned below.
-				int width = Width;
 				// Create a new LinearGradientBrush
 				// in place of the old one
 				if (_LGB != null) _LGB.Dispose();
-				_LGB = new LinearGradientBrush(new Point(0,0),new Point(width, 0),Color.Red,Color.Red);
+				_LGB = new LinearGradientBrush(new Point(0,0),new Point(Width, 0),Color.Red,Color.Red);
 				// Create a new ColorBlend object
 				ColorBlend myColorBlend = new ColorBlend();
 				// Set the colors													  
-				Color three = ChangeColorBrightness(BackColor,_fadeIntensity);
+				Color edgeColor = ChangeColorBrightness(BackColor,_fadeIntensity);
 				// The edge color sits at both ends and BackColor in between. With width 200 and
 				// fade 0.2, the color blends from the edge color at 0 to BackColor by 40, holds
 				// until 160, then blends back to the edge color at 200.
 				myColorBlend.Colors= 
-					new Color[] {three, topLeftColor, middleLeftColor, three};
+					new Color[] {edgeColor, BackColor, BackColor, edgeColor};
 				//Specify where they will be placed.
 				myColorBlend.Positions =
 					new float[] {0.0f, _fadeWidthPercent, 1.0f - _fadeWidthPercent, 1.0f};

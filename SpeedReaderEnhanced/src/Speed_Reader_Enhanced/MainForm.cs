@@ -404,8 +404,7 @@ namespace Speed_Reader_Enhanced
             Settings.Default.Interval = (int)nudInterval.Value;
 
             // update WPM (fire event)
-            decimal converted = (60000 / nudInterval.Value) + 0.5M;
-            int newWpmValue = (int)converted;
+            int newWpmValue = (int)((60000 / nudInterval.Value) + 0.5M);
 
             // Uses the same round-half-up step: 200 ms gives 300.5, so 300 wpm. Rates under the
             // box's minimum of 50 are raised to 50, and that change rewrites the interval: 1500 ms

@@ -274,14 +274,13 @@ namespace Speed_Reader_Enhanced
             }
             if( Char.IsDigit( (char)e.KeyCode ) && !e.Control )
             {
-                int t;
-                bool p = Int32.TryParse( ( (char)e.KeyCode ).ToString(), out t );
-                if( p )
+                int digit;
+                if( Int32.TryParse( ( (char)e.KeyCode ).ToString(), out digit ) )
                 {
-                    double f = t / 10.0;
+                    double fraction = digit / 10.0;
                     // Jumps to that tenth of the text: key 3 with 1000 words gives index 300, and
                     // key 0 returns to the start.
-                    _stringIndex = (int)(_words.Length * f + 0.5);
+                    _stringIndex = (int)(_words.Length * fraction + 0.5);
                 }
             }
         }
@@ -439,8 +438,8 @@ namespace Speed_Reader_Enhanced
             // The track bar runs 0–1000 as a fraction of the text. A value of 250 with 2000 words
             // gives index 500, and 1000 is clamped to the last word. The shown word is not
             // advanced past, so the next tick shows it again.
-            double f = (trackBar.Value / 1000d);
-            _stringIndex = (int)( _words.Length * f + 0.5 );
+            double fraction = trackBar.Value / 1000d;
+            _stringIndex = (int)( _words.Length * fraction + 0.5 );
             if( this._stringIndex >= _words.Length )
             {
                 _stringIndex = _words.Length - 1;
@@ -580,7 +579,7 @@ namespace Speed_Reader_Enhanced
 
         private void chkAntiAlias_CheckedChanged( object sender, EventArgs e )
         {
-            Properties.Settings.Default.AntiAliased = (bool)chkAntiAlias.Checked;
+            Properties.Settings.Default.AntiAliased = chkAntiAlias.Checked;
             SetLabelSmoothing( Properties.Settings.Default.AntiAliased );
         }
         #endregion

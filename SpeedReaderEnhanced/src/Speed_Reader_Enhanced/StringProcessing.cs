@@ -139,8 +139,7 @@ namespace Speed_Reader_Enhanced
 
         static string[] ToWordList(string body, bool combiningWords, int minimumCharsToCombine)
         {
-            StringSplitOptions options = StringSplitOptions.RemoveEmptyEntries;
-            string[] split = body.Split(new char[] { ' ', '\r', '\n', '\t' }, options);
+            string[] split = body.Split(new char[] { ' ', '\r', '\n', '\t' }, StringSplitOptions.RemoveEmptyEntries);
             List<string> ret = new List<string>();
 
             if (split.Length > 0)

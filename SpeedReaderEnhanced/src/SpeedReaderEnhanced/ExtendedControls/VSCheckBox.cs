@@ -167,8 +167,8 @@ namespace SpeedReaderEnhanced.ExtendedControls
             // faintly visible; on DarkGray (169,169,169) that gives (189,189,189).
             var bgOffset = ChangeColorBrightness(Parent.BackColor, 20);
             var checkColor = _checked ? Color.White : bgOffset;
-            using (var checkBrush = new Pen(checkColor, 2.5f))
-                _bufGraphics.Graphics.DrawLines(checkBrush, GetCheckMarkPoints());
+            using (var checkPen = new Pen(checkColor, 2.5f))
+                _bufGraphics.Graphics.DrawLines(checkPen, GetCheckMarkPoints());
             // reset to not break other drawings
             _bufGraphics.Graphics.PixelOffsetMode = PixelOffsetMode.Default;
             _bufGraphics.Graphics.SmoothingMode = SmoothingMode.Default;
@@ -177,11 +177,11 @@ namespace SpeedReaderEnhanced.ExtendedControls
         {
             // The 10x10 mark box starts 10 pixels from the right edge and is centred vertically;
             // for a 264x20 control it sits at (254,5).
-            var checkWidth = Width - 10;
-            var checkHeight = (Height/2)-5;
-            var checkRect = new Rectangle(checkWidth, checkHeight, 10, 10);
-            var pt1 = new PointF(checkRect.X + checkRect.Width - 4, checkRect.Y + -1);
-            var pt2 = new PointF(checkRect.X, checkRect.Y + checkRect.Height + -1);
+            var checkLeft = Width - 10;
+            var checkTop = (Height/2)-5;
+            var checkRect = new Rectangle(checkLeft, checkTop, 10, 10);
+            var pt1 = new PointF(checkRect.X + checkRect.Width - 4, checkRect.Y - 1);
+            var pt2 = new PointF(checkRect.X, checkRect.Y + checkRect.Height - 1);
             // The repeated point makes DrawLines draw two strokes, the long arm and then the short
             // one, as a single polyline.
             var pt3 = pt2;
@@ -242,8 +242,8 @@ namespace SpeedReaderEnhanced.ExtendedControls
             // overlap.
             if (Text.Length > 0 && BackgroundImage == null)
             {
-                var text = _bufGraphics.Graphics.MeasureString(Text, Font);
-                var y = (Height / 2.0f) - (text.Height / 2.0f);
+                var textSize = _bufGraphics.Graphics.MeasureString(Text, Font);
+                var y = (Height / 2.0f) - (textSize.Height / 2.0f);
                 var foreColor = (_mouseOver && Enabled) ? _darkHoverForeColor : ForeColor;
                 using (var textBrush = new SolidBrush(foreColor))
                     _bufGraphics.Graphics.DrawString(Text, Font, textBrush, new PointF(_TEXT_PADDING, y));

@@ -129,8 +129,7 @@ namespace SpeedReaderEnhanced.Forms
 
                     else if (char.IsDigit(keyChar) && !e.Control)
                     {
-                        var success = int.TryParse(keyChar.ToString(), out int number);
-                        if (success)
+                        if (int.TryParse(keyChar.ToString(), out int number))
                         {
                             // A digit jumps to that tenth of the text, rounded to the nearest
                             // word. For example, with 1000 words the key 3 gives index 300, and 0
@@ -238,7 +237,7 @@ namespace SpeedReaderEnhanced.Forms
 
         void SetTimerInterval()
         {
-            tmrBlinker.Interval = (int)((decimal)WordTiming.BaseInterval * GetWordWeight(CurrentWord));
+            tmrBlinker.Interval = (int)(WordTiming.BaseInterval * GetWordWeight(CurrentWord));
         }
 
         /// <summary>
@@ -248,7 +247,7 @@ namespace SpeedReaderEnhanced.Forms
         /// </summary>
         static decimal GetWordWeight(string word)
         {
-            var ordinWeight = (decimal)Settings.Default.OrdinaryWeight / 100;
+            var ordinWeight = Settings.Default.OrdinaryWeight / 100;
             var wordWeight = (from c in word where !char.IsWhiteSpace(c) select ordinWeight).Sum() + 1;
 
             // Sentence-ending marks are checked first, so a word holding both kinds gets the long
@@ -256,12 +255,12 @@ namespace SpeedReaderEnhanced.Forms
             if (word.Contains(new[] { '?', '.', '!' }))
             {
                 wordWeight -= ordinWeight;
-                wordWeight += (decimal)Settings.Default.LongPuncWeight / 100;
+                wordWeight += Settings.Default.LongPuncWeight / 100;
             }
             else if (word.Contains(new[] { ',', ';', ':' }))
             {
                 wordWeight -= ordinWeight;
-                wordWeight += (decimal)Settings.Default.ShortPuncWeight / 100;
+                wordWeight += Settings.Default.ShortPuncWeight / 100;
             }
             return wordWeight;
         }
@@ -414,7 +413,7 @@ namespace SpeedReaderEnhanced.Forms
             if (_words == null) return;
             // The position is the fraction of words read, the inverse of the mapping in
             // slider_Scroll.
-            var pos = (float)_wordIndex / (float)_words.Length;
+            var pos = (float)_wordIndex / _words.Length;
             if (pos >= 0)
             {
                 slider.Value = pos;
